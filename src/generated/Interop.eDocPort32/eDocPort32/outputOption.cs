@@ -1,0 +1,10 @@
+namespace eDocPort32
+{
+    public enum outputOption
+    {
+        typeOutputSpeed,
+        typeOutputPortability,
+        typeOutputEPS,
+        typeOutputArchive
+    }
+}

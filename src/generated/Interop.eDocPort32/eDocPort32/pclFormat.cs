@@ -1,0 +1,8 @@
+namespace eDocPort32
+{
+    public enum pclFormat
+    {
+        typePclMono,
+        typePclColor
+    }
+}

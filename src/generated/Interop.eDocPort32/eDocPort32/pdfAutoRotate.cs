@@ -1,0 +1,9 @@
+namespace eDocPort32
+{
+    public enum pdfAutoRotate
+    {
+        typePdfAutoRotateNone,
+        typePdfAutoRotatePageByPage,
+        typePdfAutoRotateAllPages
+    }
+}

@@ -1,0 +1,9 @@
+namespace eDocPort32
+{
+    public enum pdfColorSpace
+    {
+        typePdfColorSpaceRgb,
+        typePdfColorSpaceCmyk,
+        typePdfColorSpaceGrayScale
+    }
+}

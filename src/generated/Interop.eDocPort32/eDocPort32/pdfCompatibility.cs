@@ -1,0 +1,9 @@
+namespace eDocPort32
+{
+    public enum pdfCompatibility
+    {
+        typePdf12,
+        typePdf13,
+        typePdf14
+    }
+}

@@ -1,0 +1,11 @@
+namespace eDocPort32
+{
+    public enum savingIfFileExists
+    {
+        typeSavingIfExistsReplace,
+        typeSavingIfExistsAutoNumber,
+        typeSavingIfExistsAppendAfter,
+        typeSavingIfExistsInsertBefore,
+        typeAskForAction
+    }
+}

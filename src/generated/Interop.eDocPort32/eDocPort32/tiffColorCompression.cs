@@ -1,0 +1,10 @@
+namespace eDocPort32
+{
+    public enum tiffColorCompression
+    {
+        typeTiffColorUncompressed,
+        typeTiffColorJpeg,
+        typeTiffColorLzw,
+        typeTifColorPack
+    }
+}

@@ -1,0 +1,8 @@
+namespace eDocPort32
+{
+    public enum tiffFormat
+    {
+        typeTiffMono,
+        typeTiffColor
+    }
+}

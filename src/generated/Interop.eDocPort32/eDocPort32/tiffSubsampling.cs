@@ -1,0 +1,10 @@
+namespace eDocPort32
+{
+    public enum tiffSubsampling
+    {
+        typeTiffSubsamplingNo,
+        typeTiffSubsamplingHorz,
+        typeTiffSubsamplingVert,
+        typeTiffSubsamplingHorzVert
+    }
+}
