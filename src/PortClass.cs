@@ -91,5 +91,9 @@ namespace eDocPort32
         public virtual extern bool IsGSAvailable();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetPrinterName();
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IPortEvents_OnStartDocPortEventHandler OnStartDocPort;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IPortEvents_OnEndDocPortEventHandler OnEndDocPort;
     }
 }
