@@ -4,7 +4,7 @@ namespace eDocPort32
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("9EEBC89B-DE59-4AD4-91B9-7D5E10F3021D"), TypeLibType((short) 0x1000), InterfaceType((short) 2)]
+    [ComImport, Guid("9EEBC89B-DE59-4AD4-91B9-7D5E10F3021D"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IPsPage
     {
         [DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -15,7 +15,7 @@ namespace eDocPort32
         void WriteSettingsEx(int jobID);
     }
 
-    [InterfaceType((short) 2), Guid("549E8B80-7FF0-4B23-97F0-0C016F8F95F8"), TypeLibType((short) 0x1000), ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("549E8B80-7FF0-4B23-97F0-0C016F8F95F8"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport]
     public interface ITiffPage
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)]
@@ -32,7 +32,7 @@ namespace eDocPort32
     [ComVisible(false)]
     public delegate void IPortEvents_OnStartDocPortEventHandler();
 
-    [InterfaceType((short) 2), Guid("86F5DD71-6016-4B03-8B10-785E2DCFE471"), TypeLibType((short) 0x1000), ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("86F5DD71-6016-4B03-8B10-785E2DCFE471"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IPort
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)]
@@ -121,7 +121,7 @@ namespace eDocPort32
         void EnableEvents([MarshalAs(UnmanagedType.BStr)] string printerName, bool enable);
     }
 
-    [InterfaceType((short) 2), TypeLibType((short) 0x1000), Guid("94133756-39DB-430B-9A7F-C8FD74603BBA"), ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("94133756-39DB-430B-9A7F-C8FD74603BBA"), ComImport]
     public interface IPortEvents
     {
         [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -2,7 +2,7 @@ namespace eDocPort32
 {
     using System.Runtime.InteropServices;
 
-    [ComVisible(false), TypeLibType((short) 0x10), ComEventInterface(typeof(IPortEvents), typeof(IPortEvents_EventProvider))]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden), ComEventInterface(typeof(IPortEvents), typeof(IPortEvents_EventProvider))]
     public interface IPortEvents_Event
     {
         event IPortEvents_OnStartDocPortEventHandler OnStartDocPort;

@@ -116,7 +116,7 @@ namespace eDocPort32
 
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint aConnectionPoint = null;
-            System.Guid eventsGuid = new System.Guid(0x94133756, 0x39db, 0x430b, 0x9a, 0x7f, 200, 0xfd, 0x74, 0x60, 0x3b, 0xba);
+            System.Guid eventsGuid = typeof(IPortEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out aConnectionPoint);
             m_ConnectionPoint = aConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
