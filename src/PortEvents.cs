@@ -10,19 +10,13 @@ namespace eDocPort32
         public int m_dwCookie;
 
         public void OnStartDocPort() {
-            if (m_OnStartDocPortDelegate != null ) {
-                m_OnStartDocPortDelegate(); return;
-            } else {
-                return;
-            }
+            if (m_OnStartDocPortDelegate != null)
+                m_OnStartDocPortDelegate();
         }
 
         public void OnEndDocPort() {
-            if (m_OnEndDocPortDelegate != null ) {
-                m_OnEndDocPortDelegate(); return;
-            } else {
-                return;
-            }
+            if (m_OnEndDocPortDelegate != null)
+                m_OnEndDocPortDelegate();
         }
 
         public IPortEvents_OnStartDocPortEventHandler m_OnStartDocPortDelegate;
@@ -44,9 +38,7 @@ namespace eDocPort32
                     this.Init();
                 }
                 IPortEvents_SinkHelper sinkHelper = new IPortEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-                sinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnStartDocPortDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -80,9 +72,7 @@ namespace eDocPort32
                     this.Init();
                 }
                 IPortEvents_SinkHelper sinkHelper = new IPortEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
-                sinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnEndDocPortDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -115,10 +105,8 @@ namespace eDocPort32
         }
 
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint aConnectionPoint = null;
             System.Guid eventsGuid = typeof(IPortEvents).GUID;
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out aConnectionPoint);
-            m_ConnectionPoint = aConnectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
